@@ -2,6 +2,8 @@ using System.Text.Json;
 using ErrorHandler.Abstractions;
 
 var options = new JsonSerializerOptions { WriteIndented = true };
+void Print(object record) => Console.WriteLine(JsonSerializer.Serialize(record, options));
+
 try
 {
     try { File.ReadAllText("missing.txt"); }
@@ -9,12 +11,12 @@ try
 }
 catch (Exception e)
 {
-    Console.WriteLine(JsonSerializer.Serialize(new CustomErrorData(e), options));
-    Console.WriteLine(JsonSerializer.Serialize(new ErrorData(e), options));
+    Print(new CustomErrorData(e));
+    Print(new ErrorData(e));
 }
 
 try { throw new CustomErrorException(new CustomErrorData("disk full")); }
-catch (CustomErrorException e) { Console.WriteLine(JsonSerializer.Serialize(e.CustomErrorData, options)); }
+catch (CustomErrorException e) { Print(e.CustomErrorData); }
 
 try { throw new ErrorDataException(new ErrorData("disk full", gere: false)); }
-catch (ErrorDataException e) { Console.WriteLine(JsonSerializer.Serialize(e.CustomErrorData, options)); }
+catch (ErrorDataException e) { Print(e.CustomErrorData); }
